@@ -96,12 +96,12 @@ public class Game
         Input.held = new HashSet<string>(line.Split(' '));
         Send("Update");
         Send("FixedUpdate");
+        var collider = player?.GetComponent<Collider2D>();
         foreach (var other in GameObject.all.ToArray())
         {
-            if (player == null || other == player || other.GetComponent<Collider2D>() == null)
+            if (collider == null || other == player || other.GetComponent<Collider2D>() == null)
                 continue;
             Vector3 p = player.transform.position, o = other.transform.position;
-            var collider = player.GetComponent<Collider2D>();
             if (Math.Abs(p.x - o.x) < 1 && Math.Abs(p.y - o.y) < 1)
                 other.SendMessage(touching.Add(other) ? "OnTriggerEnter2D" : "OnTriggerStay2D", collider);
             else if (touching.Remove(other))
