@@ -40,7 +40,7 @@ public class Movement : MonoBehaviour
         }
 
         
-        pIsPressed = false;
+        if (Input.GetButtonDown("Pedo")) pIsPressed = true;
         if (Input.GetKeyDown("k"))
             {
                 SceneManager.LoadScene("Credits");
@@ -53,10 +53,10 @@ public class Movement : MonoBehaviour
         // With speed 5 and a 0.02 s fixed step, one axis moves 0.1 units per physics step.
         rb.MovePosition(rb.position + movement * speed * Time.fixedDeltaTime); 
 
-        if (Input.GetButtonDown("Pedo") && pIsPressed == false)
+        if (pIsPressed)
         {
             audioSource.Play();
-            pIsPressed = true;
+            pIsPressed = false;
         }
        
     }

@@ -15,12 +15,12 @@ public class Trigger : MonoBehaviour
 
     void OnTriggerEnter2D(Collider2D collision)
     {
-        // OnTriggerStay2D fires for any collider, so this flag is what limits interaction to the
+        // Update runs every frame, so this flag is what limits interaction to the
         // player.
         if (collision.CompareTag("Player")) isTriggered = true;
     }
 
-    void OnTriggerStay2D(Collider2D collision)
+    void Update()
     {
         if (canInteract)
         {
@@ -28,9 +28,9 @@ public class Trigger : MonoBehaviour
             {
                 if (isDialogue)
                 {
-                    // Each press shows entry i and then moves to the next one.
+                    // Each press shows entry i and then moves to the next, wrapping to the first.
                     dialogue.Action(i);
-                    i++;
+                    i = (i + 1) % dialogue.dialogueTemplate.Length;
                 }
                 else
                 

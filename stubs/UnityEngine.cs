@@ -42,8 +42,7 @@ namespace UnityEngine
             foreach (var component in components.ToArray())
             {
                 var method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.NonPublic);
-                try { method?.Invoke(component, method.GetParameters().Length == 0 ? null : new[] { value }); }
-                catch (TargetInvocationException e) { Console.WriteLine($"{e.InnerException.GetType().Name}: {e.InnerException.Message}"); }
+                method?.Invoke(component, method.GetParameters().Length == 0 ? null : new[] { value });
             }
         }
     }

@@ -26,6 +26,7 @@ public class GameTests
     [InlineData("k|Jump", "MainScene title")]
     [InlineData("up", "(20.0, -3.0, 0.0) scale (2.0, 2.0, 1.0) facing right camera (20.0, 0.0, -10.0)")]
     [InlineData("right|right Jump||Jump", "says \"Bye\" (Old man)")]
+    [InlineData("right|right Jump||Jump||Jump", "says \"Hello\"")]
     [InlineData("left|left Jump", "Funcionó!")]
     public void LastFrameShows(string frames, string expected) => Assert.Contains(expected, Play(frames));
 
